@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class exit : MonoBehaviour 
+{
+	public exit ()
+	{
+	}
+	void Update()
+	{
+		if(Input.GetKeyDown(KeyCode.Escape))
+		{
+			// Quit has no effect in the editor or on platforms that do not allow it.
+			Application.Quit ();
+		}
+	}
+}
