@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CameraTracksPlayer : MonoBehaviour 
 {
+	private Transform player;
+	private float offsetY;
 	private void Start()
 	{
 		GameObject go=GameObject.FindGameObjectWithTag("Player");

@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class ControladorPersonaje : MonoBehaviour {
+    public Transform comprobadorSuelo;
+    public LayerMask mascaraSuelo;
+    Animator animator;
+    bool dobleSalto;
     public float fuerzaSalto = 100;
     bool enSuelo = true;
     public float comprobadorRadio = 0.07f;

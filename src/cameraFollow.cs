@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class cameraFollow : MonoBehaviour {
+	public Transform target;
+	public bool useSmoothing;
+	public float minimum, maximum;
+	private Vector2 velocity;
 	private Transform marioTransform;
 	public float borderX = 1.6f;
 	public float borderY = 0.11f;

@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class clicking : MonoBehaviour {
+	public Animator animator;
 
 	// Use this for initialization
 	void Awake () {

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class collisionPlay : MonoBehaviour 
 {
+	Animator ani;
+	public float force;
 	public collisionPlay ()
 	{
 

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class jump : MonoBehaviour 
 {
+	public Transform suelo;
+	public LayerMask sueloLayer;
+	bool dobleSalto;
 	bool enSuelo = true;
 	public float radioSuelo = 0.7f;
 	public float salto = 10;
