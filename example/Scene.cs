@@ -29,7 +29,7 @@ public static class Scene
 		string[] w = line.Split(' ');
 		if (w[0] == "click") Input.pressed.Add(KeyCode.Mouse0);
 		if (w[0] == "esc") Input.pressed.Add(KeyCode.Escape);
-		if (w[0] == "move") Find(w[1]).transform.position = new(float.Parse(w[2]), float.Parse(w[3]), Find(w[1]).transform.position.z);
+		if (w[0] == "move") { Transform t = Find(w[1]).transform; t.position = new(float.Parse(w[2]), float.Parse(w[3]), t.position.z); }
 		if (w[0] == "send") Find(w[1]).SendMessage(w[2]);
 		Send("FixedUpdate"); Send("Update"); Send("LateUpdate");
 		Time.time += Time.deltaTime; Input.pressed.Clear();

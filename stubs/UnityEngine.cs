@@ -40,7 +40,7 @@ public struct Vector3(float x, float y, float z)
 	public float x = x, y = y, z = z;
 	public static Vector3 up => new(0, 1, 0);
 	public static Vector3 operator *(Vector3 v, float d) => new(v.x * d, v.y * d, v.z * d);
-	public static Vector3 Slerp(Vector3 a, Vector3 b, float t) { t = Math.Clamp(t, 0, 1); return new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t); }
+	public static Vector3 Slerp(Vector3 a, Vector3 b, float t) { t = Mathf.Clamp(t, 0, 1); return new(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t); }
 }
 public struct Quaternion { public Vector3 eulerAngles; public static Quaternion Euler(float x, float y, float z) => new() { eulerAngles = new(x, y, z) }; }
 public static class Mathf
