@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class FallCollisionScript : MonoBehaviour 
 {
-	public FallCollisionScript ()
-	{
-
-	}
 	private void OnTriggerExit2D()
 	{
 		// Once the other body leaves the trigger, this collider turns solid, so the object can be

@@ -4,10 +4,6 @@ public partial class collisionPlay : MonoBehaviour
 {
 	Animator ani;
 	public float force;
-	public collisionPlay ()
-	{
-
-	}
 
 	void Start () 
 	{

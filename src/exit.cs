@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class exit : MonoBehaviour 
 {
-	public exit ()
-	{
-	}
 	void Update()
 	{
 		if(Input.GetKeyDown(KeyCode.Escape))

@@ -9,11 +9,6 @@ public partial class jump : MonoBehaviour
 	public float radioSuelo = 0.7f;
 	public float salto = 10;
 
-	public jump ()
-	{
-
-	}
-
 	void FixedUpdate()
 	{
 		enSuelo = Physics2D.OverlapCircle(suelo.position, radioSuelo, sueloLayer);
