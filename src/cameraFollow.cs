@@ -20,8 +20,7 @@ public partial class cameraFollow : MonoBehaviour {
 		Vector2 targetPos = Vector2.zero;
 		if (useSmoothing)
 		{
-			Vector3 pos =  marioTransform.position;
-			targetPos.x = Mathf.SmoothDamp(pos.x,  target.position.x + borderX, ref velocity.x, smoothTime);
+			targetPos.x = Mathf.SmoothDamp(marioTransform.position.x, target.position.x + borderX, ref velocity.x, smoothTime);
 		}
 		Vector3 newPosition = new Vector3(targetPos.x, targetPos.y, transform.position.z);
 		// Time.time grows past 1 after the first second, so the interpolation snaps to newPosition
